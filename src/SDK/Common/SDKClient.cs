@@ -1,0 +1,23 @@
+using UnityEngine;
+using SDK.Common;
+
+
+
+namespace SDK.Common
+{
+	interface SDKClient
+	{
+
+		/// <summary>
+		/// Starts the SDK before other calls.
+		/// </summary>
+		void startSDK ();
+
+
+		void exitApp ();
+		/// <summary>
+		/// Test hook taking a free string.
+		/// </summary>
+		void showTest (string str);
+	}	
+}
