@@ -2,22 +2,22 @@ using UnityEngine;
 
 public class wallController : MonoBehaviour
 {
-	private float a;
+	private float offset;
 	private GameObject player;
-	private bool OnCreat;
+	private bool created;
 
 	// Use this for initialization
 	void Start ()
 	{
 		// Walls use a 25 offset and bg uses 0, widening both spawn spacing and despawn distance.
 		if (name!="bg") {
-			a=25;
+			offset=25;
 		} else {
-			a=0;
+			offset=0;
 		}
 		player = GameObject.FindGameObjectWithTag ("Player");
 
-		OnCreat = false;
+		created = false;
 
 
 
@@ -49,8 +49,8 @@ public class wallController : MonoBehaviour
 			}
 		}
 			
-		// Despawn once the player is over 18+a above: 43 for walls, 18 for bg.
-		if (player.transform.position.y - transform.position.y > 18 + a) {
+		// Despawn once the player is over 18+offset above: 43 for walls, 18 for bg.
+		if (player.transform.position.y - transform.position.y > 18 + offset) {
 
 			Destroy (gameObject);
 		} 
@@ -59,19 +59,19 @@ public class wallController : MonoBehaviour
 
 	void FixedUpdate ()
 	{
-		// OnCreat makes each segment spawn exactly one successor.
-		if (player.transform.position.y >= transform.position.y && !OnCreat) {
+		// created makes each segment spawn exactly one successor.
+		if (player.transform.position.y >= transform.position.y && !created) {
 
 
-			// Prefab is loaded by this object's name; next segment sits 11+a higher (36 for
+			// Prefab is loaded by this object's name; next segment sits 11+offset higher (36 for
 			// walls).
-			GameObject newOb = (GameObject)Instantiate (Resources.Load (name),new Vector2(transform.position.x,transform.position.y+11+a) , Quaternion.identity);
+			GameObject newOb = (GameObject)Instantiate (Resources.Load (name),new Vector2(transform.position.x,transform.position.y+11+offset) , Quaternion.identity);
 
 			// Restores the plain name, dropping Unity's "(Clone)" suffix, so later loads by name
 			// still resolve.
 			newOb.name = name;
 
-			OnCreat = true;
+			created = true;
 
 		}
 			
